@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Web.Services.Description;
-using Bridelix.LogStuff;
 using MergeUtilities;
 
 namespace MailMergePlugin

@@ -22,7 +22,6 @@ namespace MailMergePlugin
         private const string AppDir = "MailMerge Word Plugin";
         private const string ConfigFile = "config-5";
         private IObjectsFilter _objectsFilter = new AllObjectsFilter();
-        readonly List<DocumentTemplateInfo> m_listTemplates = new List<DocumentTemplateInfo>();
         SalesForceObject[] _salesForceObjects;
         readonly SforceService m_sfService = new SforceService();
         private bool _isSandBox;
@@ -119,7 +118,7 @@ namespace MailMergePlugin
 
         #region Token
 
-        private string _token;
+        private string _token = string.Empty;
         public string Token
         {
             get { return _token; }
@@ -162,6 +161,7 @@ namespace MailMergePlugin
                 DescribeInfo describeInfo = new DescribeInfo();
                 describeInfo.DeserializeJson(describesInJson);                
                 this.describeObjectList = describeInfo.DescribeObjects;
+                FillSalesForceObjects();
             }
             catch (SoapException e)
             {
@@ -217,6 +217,7 @@ namespace MailMergePlugin
                         DescribeInfo describeInfo = new DescribeInfo();
                         describeInfo.DeserializeJson(describesInJson);                        
                         this.describeObjectList = describeInfo.DescribeObjects;                        
+                        FillSalesForceObjects();
                     }
                     else
                     {
@@ -255,6 +256,17 @@ namespace MailMergePlugin
         }
 
         private SalesForceObject[] _allSalesForceObjects;
+
+        /// <summary>
+        /// Describes the org's objects through the logged-in session and tells the panes.
+        /// </summary>
+        private void FillSalesForceObjects()
+        {
+            m_sfService.Url = SfLoginResult.serverUrl;
+            m_sfService.SessionHeaderValue = new SessionHeader { sessionId = SfLoginResult.sessionId };
+            _allSalesForceObjects = SalesForceObjectFiller.Fill(m_sfService);
+            SalesForceConnectionGuiHelper.OnSalesForceObjectsChanged(EventArgs.Empty);
+        }
 
         public Merge.DescribeObjectList describeObjectList {get; set;}
         

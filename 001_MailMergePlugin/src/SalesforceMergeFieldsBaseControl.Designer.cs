@@ -1,4 +1,4 @@
-namespace MailMergePlugin
+namespace MailMergePlugin.ToolsForm
 {
     partial class SalesforceMergeFieldsBaseControl
     {

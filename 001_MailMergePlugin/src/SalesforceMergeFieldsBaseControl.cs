@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Merge;
 using Word = Microsoft.Office.Interop.Word;
 
-namespace MailMergePlugin
+namespace MailMergePlugin.ToolsForm
 {
     public partial class SalesforceMergeFieldsBaseControl : UserControl
     {

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Merge;
-using Office = Microsoft.Office.Core;
 using Word = Microsoft.Office.Interop.Word;
 
 

@@ -5,7 +5,6 @@ using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
 using Ionic.Zip;
-using Bridelix.MergeObjectModel;
 
 namespace MailMergePlugin.ToolsForm
 {
