@@ -40,7 +40,7 @@ namespace MailMergePlugin
             lblObject.Text = sfObject.DisplayName;
             _filling = true;
             lstFields.Items.Clear();
-            lstFields.Items.AddRange(sfObject.Fields.OrderBy(fld => fld.DisplayName).ToArray<object>());
+            lstFields.Items.AddRange(sfObject.Fields.OrderBy(fld => fld.DisplayName).ToArray());
             _filling = false;
         }
 

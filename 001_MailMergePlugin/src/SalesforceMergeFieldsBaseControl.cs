@@ -204,16 +204,13 @@ namespace MailMergePlugin.ToolsForm
 
         private void insertButton_Click(object sender, System.EventArgs e)
         {
-            // Runs before the null check, so pressing Insert locks the document type selector even
-            // when nothing is selected.
-            ToolForm.MakeDirty();
-            
             SecondaryField field = (SecondaryField)comboBox.SelectedItem;
 
             if (field == null)
             {
                 return;
             }
+            ToolForm.MakeDirty();
             
             if (!IsRunningWord())
             {

@@ -19,6 +19,8 @@ namespace MailMergePlugin
             this.label1 = new System.Windows.Forms.Label();
             this.tabSetsContainer = new System.Windows.Forms.Panel();
             this.closeButton = new System.Windows.Forms.Button();
+            this.logTextBox = new System.Windows.Forms.TextBox();
+            this.clearLogButton = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // documentTypeSelector
@@ -50,7 +52,7 @@ namespace MailMergePlugin
             // 
             // closeButton
             // 
-            this.closeButton.Location = new System.Drawing.Point(147, 870);
+            this.closeButton.Location = new System.Drawing.Point(147, 1040);
             this.closeButton.Name = "closeButton";
             this.closeButton.Size = new System.Drawing.Size(75, 23);
             this.closeButton.TabIndex = 2;
@@ -58,12 +60,34 @@ namespace MailMergePlugin
             this.closeButton.UseVisualStyleBackColor = true;
             this.closeButton.Click += new System.EventHandler(this.closeButton_Click);
             // 
+            // logTextBox
+            // 
+            this.logTextBox.Location = new System.Drawing.Point(12, 910);
+            this.logTextBox.Multiline = true;
+            this.logTextBox.Name = "logTextBox";
+            this.logTextBox.ReadOnly = true;
+            this.logTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.logTextBox.Size = new System.Drawing.Size(343, 95);
+            this.logTextBox.TabIndex = 4;
+            // 
+            // clearLogButton
+            // 
+            this.clearLogButton.Location = new System.Drawing.Point(280, 1011);
+            this.clearLogButton.Name = "clearLogButton";
+            this.clearLogButton.Size = new System.Drawing.Size(75, 23);
+            this.clearLogButton.TabIndex = 5;
+            this.clearLogButton.Text = "Clear &Log";
+            this.clearLogButton.UseVisualStyleBackColor = true;
+            this.clearLogButton.Click += new System.EventHandler(this.clearLogButton_Click);
+            // 
             // ToolForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(364, 851);
+            this.Controls.Add(this.clearLogButton);
+            this.Controls.Add(this.logTextBox);
             this.Controls.Add(this.closeButton);
             this.Controls.Add(this.tabSetsContainer);
             this.Controls.Add(this.label1);
@@ -82,5 +106,7 @@ namespace MailMergePlugin
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Panel tabSetsContainer;
         private System.Windows.Forms.Button closeButton;
+        private System.Windows.Forms.TextBox logTextBox;
+        private System.Windows.Forms.Button clearLogButton;
     }
 }

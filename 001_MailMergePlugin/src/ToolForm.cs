@@ -24,6 +24,7 @@ namespace MailMergePlugin
         public ToolForm()
         {
             InitializeComponent();               
+            _logControl = logTextBox;
             
             CollapsedView();
            

@@ -116,7 +116,7 @@ namespace MailMergePlugin.ToolsForm
             Bitmap bitmap = new Bitmap(templatePart.PreviewImage);
 
             var previewForm = new TemplatePreview(templatePart);
-            // An insert from the preview goes through InsertPartHandler, which does not call
+            // An insert from the preview goes through InsertPartHandler, which calls
             // ToolForm.MakeDirty as the insert button does.
             previewForm.FireInsertPart += InsertPartHandler;
 
@@ -133,6 +133,7 @@ namespace MailMergePlugin.ToolsForm
         public void InsertPartHandler(TemplatePreview t, EventArgs e)
         {
             InsertPart();
+            ToolForm.MakeDirty();
         }
 
         public void InsertPart()

@@ -45,8 +45,11 @@ namespace MailMergePlugin.ToolsForm
             this.m_fieldsGroupBox = new System.Windows.Forms.GroupBox();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.banquetCheckTabControl = new System.Windows.Forms.TabControl();
+            this.selectFieldsTab = new System.Windows.Forms.TabPage();
+            this.selectFieldsControl1 = new MailMergePlugin.ToolsForm.SelectFieldsControl();
             this.selectBanquetCheckFieldsTab.SuspendLayout();
             this.banquetCheckTabControl.SuspendLayout();
+            this.selectFieldsTab.SuspendLayout();
             this.SuspendLayout();
             // 
             // selectBanquetCheckFieldsTab
@@ -236,11 +239,31 @@ namespace MailMergePlugin.ToolsForm
             // banquetCheckTabControl
             // 
             this.banquetCheckTabControl.Controls.Add(this.selectBanquetCheckFieldsTab);
+            this.banquetCheckTabControl.Controls.Add(this.selectFieldsTab);
             this.banquetCheckTabControl.Location = new System.Drawing.Point(2, 3);
             this.banquetCheckTabControl.Name = "banquetCheckTabControl";
             this.banquetCheckTabControl.SelectedIndex = 0;
             this.banquetCheckTabControl.Size = new System.Drawing.Size(340, 725);
             this.banquetCheckTabControl.TabIndex = 0;
+            // 
+            // selectFieldsTab
+            // 
+            this.selectFieldsTab.Controls.Add(this.selectFieldsControl1);
+            this.selectFieldsTab.Location = new System.Drawing.Point(4, 22);
+            this.selectFieldsTab.Name = "selectFieldsTab";
+            this.selectFieldsTab.Padding = new System.Windows.Forms.Padding(3);
+            this.selectFieldsTab.Size = new System.Drawing.Size(332, 699);
+            this.selectFieldsTab.TabIndex = 2;
+            this.selectFieldsTab.Text = "Select Fields";
+            this.selectFieldsTab.UseVisualStyleBackColor = true;
+            // 
+            // selectFieldsControl1
+            // 
+            this.selectFieldsControl1.Location = new System.Drawing.Point(3, 3);
+            this.selectFieldsControl1.Name = "selectFieldsControl1";
+            this.selectFieldsControl1.Size = new System.Drawing.Size(325, 556);
+            this.selectFieldsControl1.TabIndex = 0;
+            this.selectFieldsControl1.InsertFields += new System.EventHandler<MailMergePlugin.FieldsChangedEventArgs>(this.selectFieldsControl1_InsertFields);
             // 
             // TabsForBanquetCheckDocuments
             // 
@@ -251,6 +274,7 @@ namespace MailMergePlugin.ToolsForm
             this.Size = new System.Drawing.Size(348, 737);
             this.selectBanquetCheckFieldsTab.ResumeLayout(false);
             this.banquetCheckTabControl.ResumeLayout(false);
+            this.selectFieldsTab.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -274,5 +298,7 @@ namespace MailMergePlugin.ToolsForm
         private SalesforceMergeFieldsBaseControl salesforceMergeFieldsBaseControl5;
         private SalesforceMergeLayoutControl m_salesforceMergeLayoutControlSectionsPart;
         private SalesforceMergeLayoutControl m_salesforceMergeLayoutControlEventsPart;
+        private System.Windows.Forms.TabPage selectFieldsTab;
+        private SelectFieldsControl selectFieldsControl1;
     }
 }

@@ -97,5 +97,17 @@ namespace MailMergePlugin.ToolsForm
             readonlySecondaryFields = readonlySecondaryFields.Where(x => !x.Name.Contains("IsRevised__c") && !x.Name.Contains("IsRevisedLabel__c") && !x.Name.Contains("LastRevisedDateLocal__c") && !x.Name.Contains("LastRevisedDate__c"));
             salesforceMergeFieldsBaseControl3.comboBox.DataSource = readonlySecondaryFields.OrderBy(p => p.Label).ToList();
         }
+
+        /// <summary>
+        /// Inserts every dotted path the relationship panes hand over, then locks the document type.
+        /// </summary>
+        private void selectFieldsControl1_InsertFields(object sender, FieldsChangedEventArgs e)
+        {
+            foreach (var field in e.Fields)
+            {
+                InsertMergeField(null, field.DisplayName, field.ApiName);
+            }
+            ToolForm.MakeDirty();
+        }
     }
 }

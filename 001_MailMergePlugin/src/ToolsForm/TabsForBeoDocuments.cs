@@ -26,6 +26,8 @@ namespace MailMergePlugin.ToolsForm {
         private SalesforceMergeLayoutControl m_salesforceMergeLayoutControlEventsPart;
         private SalesforceMergeLayoutControl m_salesforceMergeLayoutControlPackageParts;
         private SalesforceMergeFieldsBaseControl salesforceMergeFieldsBaseControl5;
+        private System.Windows.Forms.TabPage selectFieldsTab;
+        private SelectFieldsControl selectFieldsControl1;
         
         public TabsForBeoDocuments() {
             this.InitializeComponent();
@@ -128,6 +130,18 @@ namespace MailMergePlugin.ToolsForm {
             }
         }
 
+        /// <summary>
+        /// Inserts every dotted path the relationship panes hand over, then locks the document type.
+        /// </summary>
+        private void selectFieldsControl1_InsertFields(object sender, FieldsChangedEventArgs e)
+        {
+            foreach (var field in e.Fields)
+            {
+                InsertMergeField(null, field.DisplayName, field.ApiName);
+            }
+            ToolForm.MakeDirty();
+        }
+
         protected override void Dispose(bool disposing) {
             if (disposing && (this.components != null)) {
                 this.components.Dispose();
@@ -157,10 +171,13 @@ namespace MailMergePlugin.ToolsForm {
             this.salesforceMergeFieldsBaseControl1 = new SalesforceMergeFieldsBaseControl();
             this.salesforceMergeFieldsBaseControl5 = new SalesforceMergeFieldsBaseControl();
             this.salesforceMergeFieldsBaseControl9 = new SalesforceMergeFieldsBaseControl();
+            this.selectFieldsTab = new System.Windows.Forms.TabPage();
+            this.selectFieldsControl1 = new SelectFieldsControl();
             this.selectBeoFieldsTab.SuspendLayout();
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.beoTabControl.SuspendLayout();
+            this.selectFieldsTab.SuspendLayout();
             this.SuspendLayout();
             // 
             // selectBeoFieldsTab
@@ -218,6 +235,7 @@ namespace MailMergePlugin.ToolsForm {
             // beoTabControl
             // 
             this.beoTabControl.Controls.Add(this.selectBeoFieldsTab);
+            this.beoTabControl.Controls.Add(this.selectFieldsTab);
             this.beoTabControl.Location = new System.Drawing.Point(2, 3);
             this.beoTabControl.Name = "beoTabControl";
             this.beoTabControl.SelectedIndex = 0;
@@ -356,6 +374,25 @@ namespace MailMergePlugin.ToolsForm {
             this.salesforceMergeFieldsBaseControl9.TabIndex = 9;
             this.salesforceMergeFieldsBaseControl9.Load += new System.EventHandler(this.salesforceMergeFieldsBaseControl9_Load);
             // 
+            // selectFieldsTab
+            // 
+            this.selectFieldsTab.Controls.Add(this.selectFieldsControl1);
+            this.selectFieldsTab.Location = new System.Drawing.Point(4, 22);
+            this.selectFieldsTab.Name = "selectFieldsTab";
+            this.selectFieldsTab.Padding = new System.Windows.Forms.Padding(3);
+            this.selectFieldsTab.Size = new System.Drawing.Size(331, 919);
+            this.selectFieldsTab.TabIndex = 2;
+            this.selectFieldsTab.Text = "Select Fields";
+            this.selectFieldsTab.UseVisualStyleBackColor = true;
+            // 
+            // selectFieldsControl1
+            // 
+            this.selectFieldsControl1.Location = new System.Drawing.Point(3, 3);
+            this.selectFieldsControl1.Name = "selectFieldsControl1";
+            this.selectFieldsControl1.Size = new System.Drawing.Size(325, 556);
+            this.selectFieldsControl1.TabIndex = 0;
+            this.selectFieldsControl1.InsertFields += new System.EventHandler<MailMergePlugin.FieldsChangedEventArgs>(this.selectFieldsControl1_InsertFields);
+            // 
             // TabsForBeoDocuments
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -367,6 +404,7 @@ namespace MailMergePlugin.ToolsForm {
             this.groupBox1.ResumeLayout(false);
             this.groupBox2.ResumeLayout(false);
             this.beoTabControl.ResumeLayout(false);
+            this.selectFieldsTab.ResumeLayout(false);
             this.ResumeLayout(false);
         }
     }
