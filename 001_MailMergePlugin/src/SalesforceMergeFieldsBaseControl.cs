@@ -144,6 +144,8 @@ namespace MailMergePlugin.ToolsForm
                     var labelSplit = label.Text.Split(' ');
 
 
+                    // A drop-down list shows no text of its own, so the notice needs an editable box.
+                    comboBox.DropDownStyle = ComboBoxStyle.DropDown;
                     comboBox.Text = Content.CannotFind + labelSplit[0];
                     Enabled = false;
                 }

@@ -46,6 +46,9 @@ namespace SalesforceStandIn
 
         public string BaseUrl { get; private set; }
 
+        /// <summary>The data served; tests may change it, e.g. the federation's users.</summary>
+        public OrgData Org { get { return _org; } }
+
         public void Start()
         {
             _listener.Start();

@@ -65,7 +65,7 @@ namespace SyrotecMerge.Tests
                 Select(main, "Name", "Document Number");
                 Assert.Single(panel.Controls);
                 Assert.True(canInsert);
-                Assert.Equal(new[] { "Name", "ns__DocumentNumber__c" }, controller.GetFields().Select(f => f.ApiName));
+                Assert.Equal(new[] { "ns__DocumentNumber__c", "Name" }, controller.GetFields().Select(f => f.ApiName));
 
                 Select(main, "Booking");
                 Assert.Equal(2, panel.Controls.Count);

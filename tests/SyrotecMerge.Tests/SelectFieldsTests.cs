@@ -38,8 +38,9 @@ namespace SyrotecMerge.Tests
                 form.Show();
                 Application.DoEvents();
 
-                var panel = tabSet.Controls.Find("flowLayoutPanel", true).Single();
-                var insert = (Button)tabSet.Controls.Find("insertButton", true).Single();
+                var panes = tabSet.Controls.Find("selectFieldsControl1", true).Single();
+                var panel = panes.Controls["flowLayoutPanel"];
+                var insert = (Button)panes.Controls["insertButton"];
                 var main = panel.Controls.Cast<Control>().Single();
                 Assert.Equal("Booking Document", main.Controls["lblObject"].Text);
                 Assert.False(insert.Enabled);

@@ -73,6 +73,8 @@ namespace MailMergePlugin.ToolsForm
                 // buttons included.
                 if (m_templatePart == null)
                 {
+                    // A drop-down list shows no text of its own, so the notice needs an editable box.
+                    comboBox.DropDownStyle = ComboBoxStyle.DropDown;
                     comboBox.Text = Content.NoTemplatePartsDefined;
                     this.Enabled = false;
                     return;

@@ -36,17 +36,19 @@ namespace MailMergePlugin.ToolsForm
             // 
             this.flowLayoutPanel.AutoScroll = true;
             this.flowLayoutPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.flowLayoutPanel.Location = new System.Drawing.Point(3, 3);
+            this.flowLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.flowLayoutPanel.Location = new System.Drawing.Point(0, 0);
             this.flowLayoutPanel.Name = "flowLayoutPanel";
-            this.flowLayoutPanel.Size = new System.Drawing.Size(319, 520);
+            this.flowLayoutPanel.Size = new System.Drawing.Size(325, 533);
             this.flowLayoutPanel.TabIndex = 0;
             // 
             // insertButton
             // 
+            this.insertButton.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.insertButton.Enabled = false;
-            this.insertButton.Location = new System.Drawing.Point(247, 529);
+            this.insertButton.Location = new System.Drawing.Point(0, 533);
             this.insertButton.Name = "insertButton";
-            this.insertButton.Size = new System.Drawing.Size(75, 23);
+            this.insertButton.Size = new System.Drawing.Size(325, 23);
             this.insertButton.TabIndex = 1;
             this.insertButton.Text = "&Insert";
             this.insertButton.UseVisualStyleBackColor = true;
@@ -56,8 +58,8 @@ namespace MailMergePlugin.ToolsForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.insertButton);
             this.Controls.Add(this.flowLayoutPanel);
+            this.Controls.Add(this.insertButton);
             this.Name = "SelectFieldsControl";
             this.Size = new System.Drawing.Size(325, 556);
             this.Load += new System.EventHandler(this.SelectFieldsControl_Load);
