@@ -58,6 +58,11 @@ namespace SyrotecMerge.Tests
                 var list = main.Controls["lstFields"];
                 typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { EventArgs.Empty });
                 Assert.Equal("«ns__Booking__r.ns__Account__c»«ns__Booking__r.ns__ArrivalDate__c»«ns__Booking__c»\r", document.Content.Text);
+
+                // New objects from the connection start the panes again.
+                SalesForceConnectionGuiHelper.OnSalesForceObjectsChanged(EventArgs.Empty);
+                Assert.Equal("Booking Document", panel.Controls.Cast<Control>().Single().Controls["lblObject"].Text);
+                Assert.False(insert.Enabled);
             }
         }
     }
