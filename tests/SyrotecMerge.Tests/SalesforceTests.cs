@@ -138,6 +138,7 @@ namespace SyrotecMerge.Tests
                 Assert.Contains(bookingFields, f => f.Name == "ns__Booking__r.Name");
                 Assert.DoesNotContain(bookingFields, f => f.Label == "Booking: Total Charges" || f.Label == "Status" || f.Name.Contains("__Account__r."));
                 Assert.DoesNotContain(Find<SalesforceMergeFieldsBaseControl>(toolForm, "salesforceMergeFieldsBaseControl4").comboBox.Items.Cast<SecondaryField>(), f => f.Label == "BEO: Document Number");
+                Assert.DoesNotContain(Find<SalesforceMergeFieldsBaseControl>(toolForm, "salesforceMergeFieldsBaseControl5").comboBox.Items.Cast<SecondaryField>(), f => f.Label == "Actual Discounted Ext Price");
             }
         }
 

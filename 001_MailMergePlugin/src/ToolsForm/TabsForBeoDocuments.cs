@@ -361,6 +361,7 @@ namespace MailMergePlugin.ToolsForm {
             this.salesforceMergeFieldsBaseControl5.SelectedBeoContent = null;
             this.salesforceMergeFieldsBaseControl5.Size = new System.Drawing.Size(310, 51);
             this.salesforceMergeFieldsBaseControl5.TabIndex = 10;
+            this.salesforceMergeFieldsBaseControl5.Load += new System.EventHandler(this.salesforceMergeFieldsBaseControl5_Load);
             // 
             // salesforceMergeFieldsBaseControl9
             // 
