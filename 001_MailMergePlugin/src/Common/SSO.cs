@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Net;
 using MailMergePlugin.Properties;
@@ -75,20 +74,11 @@ namespace MailMergePlugin.Common
         }
 
         /// <summary>
-        /// Writes the exception and the payload (at most 25000 characters) to the event log.
+        /// Writes the exception and the payload to the event log, as the merge service does.
         /// </summary>
         public void LogEvent(Exception ex, string payload)
         {
-            EventLog log = new EventLog();
-            log.Source = "SyrotecMailMergePlugin";
-            string message = "Source: " + ex.Source + Environment.NewLine + Environment.NewLine +
-                             "Message: " + ex.Message + Environment.NewLine + Environment.NewLine +
-                             "Inner Exception: " + (ex.InnerException == null ? string.Empty : ex.InnerException.Message) +
-                             Environment.NewLine + Environment.NewLine +
-                             "Stack Trace: " + ex.StackTrace;
-            message += Environment.NewLine + Environment.NewLine + "JSON String: " + (string.IsNullOrEmpty(payload)
-                        ? string.Empty : (payload.Length > 25000 ? payload.Substring(0, 25000) : payload));
-            log.WriteEntry(message, EventLogEntryType.Error, 1309);
+            Merge.PendingAssigmentUtilities.ErrorLogEvent(ex, payload);
         }
 
         private static HttpWebRequest CreateRequest(string relativePath)
