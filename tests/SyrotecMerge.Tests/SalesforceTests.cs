@@ -94,6 +94,19 @@ namespace SyrotecMerge.Tests
         }
 
         [Fact]
+        public void EachDocumentTypeShowsItsTabSet()
+        {
+            LogIn();
+            foreach (var documentType in new DocumentTypeModel().documentTypesList)
+            {
+                using (var toolForm = OpenMergeTools(documentType.documentType))
+                {
+                    Assert.Equal(documentType.displayValue, Find<Panel>(toolForm, "tabSetsContainer").Controls.Cast<Control>().Single().Name);
+                }
+            }
+        }
+
+        [Fact]
         public void PickerInsertsItsRelationshipsFieldsInBodyAndHeader()
         {
             LogIn();
@@ -173,6 +186,22 @@ namespace SyrotecMerge.Tests
                 var none = Find<SalesforceMergeLayoutControl>(toolForm, "salesforceMergeLayoutControl5");
                 Assert.False(none.Enabled);
                 Assert.Equal(Content.NoTemplatePartsDefined, none.Controls.Find("comboBox", true).Single().Text);
+            }
+        }
+
+        [Fact]
+        public void PreviewShowsThePartAndInsertsIt()
+        {
+            LogIn();
+            using (var toolForm = OpenMergeTools("Booking"))
+            {
+                Find<Button>(Find<SalesforceMergeLayoutControl>(toolForm, "m_salesforceMergeLayoutControlEventsPart"), "previewButton").PerformClick();
+                var preview = Application.OpenForms.OfType<TemplatePreview>().Single();
+                Assert.NotNull(Find<PictureBox>(preview, "pictureBox").Image);
+                Find<Button>(preview, "insertButton").PerformClick();
+                Assert.Equal("Event starts at «ns__StartTime__c»\r\v\r", Globals.MailMergeAddIn.Application.ActiveDocument.Content.Text);
+                Assert.False(Find<ComboBox>(toolForm, "documentTypeSelector").Enabled);
+                toolForm.Close();
             }
         }
 
