@@ -63,6 +63,18 @@ namespace SyrotecMerge.Tests
         }
 
         [Fact]
+        public void LogInDescribesObjectsRelationsAndChildTables()
+        {
+            var objects = LogIn().SalesForceObjects;
+            Assert.Equal(objects.OrderBy(o => o.DisplayName), objects);
+            var booking = objects.Single(o => o.ApiName == "ns__Booking__c");
+            Assert.Equal("ns__Account__r", booking.Fields.Single(f => f.ApiName == "ns__Account__c").Relation.Name);
+            Assert.Equal(new[] { "User", "Group" }, booking.Fields.Single(f => f.ApiName == "OwnerId").Relation.Types.Select(t => t.ApiName));
+            Assert.Contains(booking.Tables, t => t.ApiName == "ns__BookingDocument__c");
+            Assert.Equal(booking.Tables.Length, booking.Tables.Distinct().Count());
+        }
+
+        [Fact]
         public void SingleSignOnNeedsTheServiceAndAKnownUser()
         {
             var connection = Connect(string.Empty, string.Empty, string.Empty, false);
