@@ -18,6 +18,7 @@ namespace SalesforceStandIn
     public class StandInServer
     {
         public const string SoapPath = "/services/Soap/u/59.0";
+        private const string InvalidSession = "[{\"message\":\"Session expired or invalid\",\"errorCode\":\"INVALID_SESSION_ID\"}]";
         private static readonly XNamespace Env = "http://schemas.xmlsoap.org/soap/envelope/";
         private static readonly XNamespace Api = "urn:partner.soap.sforce.com";
         private static readonly XNamespace Sob = "urn:sobject.partner.soap.sforce.com";
@@ -90,7 +91,7 @@ namespace SalesforceStandIn
                 else if (request.HttpMethod == "GET" && (path == "/services/apexrest/MergeMetadataService/" || path == "/services/apexrest/ns/MergeMetadataService/"))
                 {
                     if (Bearer(request) == null)
-                        Json(context, 401, "[{\"message\":\"Session expired or invalid\",\"errorCode\":\"INVALID_SESSION_ID\"}]");
+                        Json(context, 401, InvalidSession);
                     else
                         Json(context, 200, _org.MetadataJson());
                 }
@@ -211,7 +212,7 @@ namespace SalesforceStandIn
         {
             string base64;
             if (Bearer(context.Request) == null)
-                Json(context, 401, "[{\"message\":\"Session expired or invalid\",\"errorCode\":\"INVALID_SESSION_ID\"}]");
+                Json(context, 401, InvalidSession);
             else if (_org.Images.TryGetValue((string)JObject.Parse(body)["imageURL"] ?? "", out base64))
                 Json(context, 200, JsonConvert.SerializeObject(base64));
             else
