@@ -89,7 +89,7 @@ namespace MailMergePlugin
                 }
                 return _salesForceObjects;
             }
-            set { _salesForceObjects = value; }
+            set { _allSalesForceObjects = value; }
         }
 
         #endregion
@@ -151,9 +151,7 @@ namespace MailMergePlugin
                 // security token is appended to the password, as the login call expects.
                 LoginResult res = m_sfService.login(Merge.PendingAssigmentUtilities.DecodeFrom64(_userName), Merge.PendingAssigmentUtilities.DecodeFrom64(_password) + _token);
                 SfLoginResult = res;
-                // Reads the session through the ribbon's shared connection rather than this
-                // instance, so the two have to be the same object for the new login to be used.
-                string describesInJson = SalesforceRest.ReadResponse(SalesforceRest.QueryForMetadata(Globals.Ribbons.Ribbon.SfConnection.SfLoginResult, Settings.Default.Salesforce_Namespace));
+                string describesInJson = SalesforceRest.ReadResponse(SalesforceRest.QueryForMetadata(SfLoginResult, Settings.Default.Salesforce_Namespace));
                 if (describesInJson == null)
                 {
                     throw new ArgumentNullException("describesInJson");
@@ -252,7 +250,7 @@ namespace MailMergePlugin
         #endregion
         private void FilterObjects()
         {
-            SalesForceObjects = _objectsFilter.Filter(_allSalesForceObjects);
+            _salesForceObjects = _objectsFilter.Filter(_allSalesForceObjects);
         }
 
         private SalesForceObject[] _allSalesForceObjects;

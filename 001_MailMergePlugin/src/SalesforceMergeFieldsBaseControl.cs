@@ -96,7 +96,7 @@ namespace MailMergePlugin.ToolsForm
                             primaryFields.Add( item );
                         }
 
-                            string salesforcePre = Properties.Settings.Default.Salesforce_Namespace + "__";
+                            string salesforcePre = Properties.Settings.Default.Salesforce_Namespace + (Properties.Settings.Default.Salesforce_Namespace == string.Empty ? string.Empty : "__");
 
                             if (SalesforceRelationship == salesforcePre + "Booking__r." && selectedDO.Name == salesforcePre + "BookingDocument__c")
                             {

@@ -86,6 +86,8 @@ namespace MailMergePlugin
         private void documenTypeSelector_SelectedIndexChanged(object sender, EventArgs e)
         {
             var documentType = (DocumentTypeModel.DocumentTypeElement)documentTypeSelector.SelectedItem;
+            // Nothing is selected after a restore to a choice that was never saved.
+            if (documentType == null) { return; }
             var selectedTabs = TabSets.Array.FirstOrDefault(p => p.Name == documentType.displayValue);
 
             if (selectedTabs == null)

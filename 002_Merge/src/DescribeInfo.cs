@@ -132,7 +132,7 @@ namespace Merge
                             else
                             {
                                 // An empty referenceTo array is stored as null, not as an empty
-                                // list. fieldIsChildParent treats that null as true.
+                                // list. fieldIsChildParent treats that null as false.
                                 n.ReferenceTo = null;
                             }
                             break;
@@ -364,11 +364,11 @@ namespace Merge
 
         public Boolean fieldIsChildParent ()
         {
-            // A null ReferenceTo gives true. A non-null list gives true only when it has at least
+            // A null ReferenceTo gives false. A non-null list gives true only when it has at least
             // one entry.
             if (ReferenceTo == null)
             {
-                return true;
+                return false;
             }
             return ReferenceTo.Any();
         }

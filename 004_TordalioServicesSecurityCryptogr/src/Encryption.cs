@@ -8,6 +8,9 @@ namespace Tordalio.Services.Security.Cryptography {
         private static byte[] s_IV = new byte[16];
         private static object s_syncObj = new object();
 
+        static Encryption() {
+            GenerateNewKeyIV();
+        }
 
         public static string Encrypt(string value, byte[] key, byte[] IV) {
             return Encrypt<RijndaelManaged>(value, key, IV);
@@ -84,7 +87,10 @@ namespace Tordalio.Services.Security.Cryptography {
                             using (MemoryStream from = new MemoryStream(rawValue)) {
                                 using (CryptoStream stream = new CryptoStream(from, decryptor, CryptoStreamMode.Read)) {
                                     decrypted = new byte[rawValue.Length];
-                                    decryptedByteCount = stream.Read(decrypted, 0, decrypted.Length);
+                                    int read;
+                                    while ((read = stream.Read(decrypted, decryptedByteCount, decrypted.Length - decryptedByteCount)) > 0) {
+                                        decryptedByteCount += read;
+                                    }
                                 }
                             }
                         }

@@ -17,7 +17,7 @@ namespace Tordalio.Services.Security.Cryptography {
 
                 using (RijndaelManaged rijndael = new RijndaelManaged()) {
                     byte[] bytes;
-                    ICryptoTransform encryptor = rijndael.CreateEncryptor(s_key, s_IV);
+                    using (ICryptoTransform encryptor = rijndael.CreateEncryptor(s_key, s_IV))
                     using (MemoryStream stream = new MemoryStream()) {
                         using (CryptoStream crypto = new CryptoStream(stream, encryptor, CryptoStreamMode.Write)) {
                             bytes = Encoding.Unicode.GetBytes(plaintext);
@@ -42,8 +42,6 @@ namespace Tordalio.Services.Security.Cryptography {
             lock (s_syncObj) {
 
                 using (RijndaelManaged rijndael = new RijndaelManaged()) {
-                    ICryptoTransform decryptor = rijndael.CreateDecryptor(s_key, s_IV);
-
                     byte[] rawValue = null;
                     try {
                         rawValue = Convert.FromBase64String(protectedText);
@@ -55,11 +53,15 @@ namespace Tordalio.Services.Security.Cryptography {
                         return string.Empty;
                     }
 
+                    using (ICryptoTransform decryptor = rijndael.CreateDecryptor(s_key, s_IV))
                     using (MemoryStream from = new MemoryStream(rawValue)) {
                         using (CryptoStream stream = new CryptoStream(from, decryptor, CryptoStreamMode.Read)) {
                             byte[] decrypted = new byte[rawValue.Length];
-                            stream.Read(decrypted, 0, decrypted.Length);
-                            string result = Encoding.Unicode.GetString(decrypted);
+                            int decryptedByteCount = 0, read;
+                            while ((read = stream.Read(decrypted, decryptedByteCount, decrypted.Length - decryptedByteCount)) > 0) {
+                                decryptedByteCount += read;
+                            }
+                            string result = Encoding.Unicode.GetString(decrypted, 0, decryptedByteCount);
 
                             return StripTrailingNulls(result);
                         }

@@ -30,6 +30,7 @@ namespace SyrotecMerge.Tests
         public void GeneratedKeyReplacesTheDefault()
         {
             string before = Encryption.Encrypt<AesCryptoServiceProvider>("secret");
+            Assert.NotEqual("secret", Encryption.Decrypt<AesCryptoServiceProvider>(before, new byte[32], new byte[16]));
             Encryption.GenerateNewKeyIV<AesCryptoServiceProvider>();
             string after = Encryption.Encrypt<AesCryptoServiceProvider>("secret");
             Assert.NotEqual(before, after);
@@ -54,9 +55,10 @@ namespace SyrotecMerge.Tests
             Assert.Equal("Booking", booking.Label);
             Assert.Equal("ns__BookingEvent__c", booking.ChildRelationships.Single().ChildSObject);
             Assert.Null(booking.PrimaryFields[0].ReferenceTo);
-            Assert.True(booking.PrimaryFields[0].fieldIsChildParent());
+            Assert.False(booking.PrimaryFields[0].fieldIsChildParent());
             Assert.Equal("True", booking.PrimaryFields[1].HtmlFormatted);
             Assert.Equal(new[] { "Account" }, booking.PrimaryFields[2].ReferenceTo);
+            Assert.True(booking.PrimaryFields[2].fieldIsChildParent());
             Assert.Null(info.DescribeObjects[1].PrimaryFields);
 
             var list = info.DescribeObjects;
@@ -101,7 +103,7 @@ namespace SyrotecMerge.Tests
         public void RequiredContentStopsAtTheMarker()
         {
             Assert.Equal(" ns__Missing__c", PendingAssigmentUtilities.GetRequiredContentFromActualError(" ns__Missing__c\n(line 1)", "\n"));
-            Assert.Equal(string.Empty, PendingAssigmentUtilities.GetRequiredContentFromActualError("no marker", "\n"));
+            Assert.Equal("no marker", PendingAssigmentUtilities.GetRequiredContentFromActualError("no marker", "\n"));
         }
 
         [Theory]

@@ -1,5 +1,8 @@
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using MailMergePlugin;
 using MailMergePlugin.Properties;
@@ -60,6 +63,10 @@ namespace SyrotecMerge.Tests
             Assert.Contains(connection.SalesForceObjects, o => o.ApiName == "ns__BookingDocument__c");
             Assert.Null(Connect(SalesforceStandInFixture.SandboxUserName, SalesforceStandInFixture.SandboxPassword, SalesforceStandInFixture.SandboxToken, true).TryLogin());
             Assert.StartsWith("INVALID_LOGIN", Connect(SalesforceStandInFixture.UserName, "wrong", SalesforceStandInFixture.Token, false).TryLogin());
+            // A connection other than the ribbon's, whose login just failed, reads the schema with its own session.
+            var other = new SalesForceConnection(PendingAssigmentUtilities.EncodeToBase64(SalesforceStandInFixture.UserName), PendingAssigmentUtilities.EncodeToBase64(SalesforceStandInFixture.Password), false) { Token = SalesforceStandInFixture.Token };
+            Assert.Null(other.TryLogin());
+            Assert.Contains(other.describeObjectList, o => o.Label == "Booking Document");
         }
 
         [Fact]
@@ -72,6 +79,7 @@ namespace SyrotecMerge.Tests
             Assert.Equal(new[] { "User", "Group" }, booking.Fields.Single(f => f.ApiName == "OwnerId").Relation.Types.Select(t => t.ApiName));
             Assert.Contains(booking.Tables, t => t.ApiName == "ns__BookingDocument__c");
             Assert.Equal(booking.Tables.Length, booking.Tables.Distinct().Count());
+            Assert.Equal(objects, new SalesForceConnection(string.Empty, string.Empty, false) { SalesForceObjects = objects }.SalesForceObjects);
         }
 
         [Fact]
@@ -224,6 +232,25 @@ namespace SyrotecMerge.Tests
             string expected = _standIn.Server.Org.Images[SalesforceStandInFixture.ImageUrl];
             Assert.Equal(expected, _standIn.GetImageInBase64(SalesforceStandInFixture.ImageUrl, connection.SfLoginResult.sessionId, connection.SfLoginResult.serverUrl));
             Assert.Equal(expected, _standIn.GetImageInBase64(SalesforceStandInFixture.ImageUrl, SalesforceStandInFixture.OrgId + "!dead", connection.SfLoginResult.serverUrl));
+
+            // An org that answers 401 even to the renewed session is asked twice, not again and again.
+            int port = PendingAssigmentUtilitiesTests.FreePort(), calls = 0;
+            using (var org = new HttpListener())
+            {
+                org.Prefixes.Add("http://127.0.0.1:" + port + "/");
+                org.Start();
+                Task.Run(() =>
+                {
+                    for (int i = 0; i < 5; i++)
+                    {
+                        var context = org.GetContext();
+                        context.Response.StatusCode = ++calls < 5 ? 401 : 200;
+                        context.Response.Close(Encoding.UTF8.GetBytes("\"image\""), false);
+                    }
+                });
+                Assert.Equal(string.Empty, _standIn.GetImageInBase64(SalesforceStandInFixture.ImageUrl, "dead", "http://127.0.0.1:" + port + "/"));
+                Assert.Equal(2, calls);
+            }
         }
     }
 }

@@ -163,6 +163,9 @@ namespace MailMergePlugin.ToolsForm
                 // Copy the part to a temp file - from bytes back to a temp file
                 File.WriteAllBytes(tempPartFile, selectedPart.RawDocumentInBytes);
 
+                // Cache the temporary file so we can clean it up later
+                ToolForm.CacheTempFilesForDeletion.Add(tempPartFile);
+
                 // The temp file has a .tmp extension, so wdOpenFormatAuto lets Word detect the
                 // format from content; the false argument opens it hidden.
                 var documents = word.Documents;
@@ -190,13 +193,10 @@ namespace MailMergePlugin.ToolsForm
                 // line break so a following insert starts on a new line.
                 word.Selection.PasteAndFormat(WdRecoveryType.wdFormatOriginalFormatting);
                 word.Selection.InsertBreak(WdBreakType.wdLineBreak);
-                
-                // Cache the temporary file so we can clean it up later
-                ToolForm.CacheTempFilesForDeletion.Add(tempPartFile);
             }
-            catch
+            catch (Exception ex)
             {
-                ToolForm.AddMessage("Error in insertPartButton.");
+                ToolForm.AddMessage("Error in insertPartButton: " + ex.Message);
             }
         }
 

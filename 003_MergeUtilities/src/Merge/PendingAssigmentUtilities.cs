@@ -79,7 +79,7 @@ namespace Merge
                 JToken errorToken = errorAuthResponse["error"];
                 JToken errorDescription = errorAuthResponse["error_description"];
                 JToken accessToken = errorAuthResponse["access_token"];
-                if (errorToken != null && errorToken.HasValues)
+                if (errorToken != null && errorToken.Type != JTokenType.Null)
                 {
                     throw new RefreshTokenException(errorDescription.Value<string>());
                 }
@@ -171,7 +171,7 @@ namespace Merge
             JToken errorDescription = ahwsAuthResponse["error_description"];
             JToken accessToken = ahwsAuthResponse["access_token"];
             JToken refreshToken = ahwsAuthResponse["refresh_token"];
-            if (errorToken != null && errorToken.HasValues)
+            if (errorToken != null && errorToken.Type != JTokenType.Null)
             {
                 throw new RefreshTokenException(errorDescription.Value<string>());
             }
@@ -219,7 +219,7 @@ namespace Merge
             JToken errorToken = authResponse["error"];
             JToken errorDescription = authResponse["error_description"];
             JToken accessToken = authResponse["access_token"];
-            if (errorToken != null && errorToken.HasValues)
+            if (errorToken != null && errorToken.Type != JTokenType.Null)
             {
                 throw new RefreshTokenException(errorDescription.Value<string>());
             }
@@ -247,7 +247,7 @@ namespace Merge
         public static string TempFilepath()
         {
             var tempPath = GetTempDir();
-            var tempFileName = System.DateTime.Now.Ticks.ToString();
+            var tempFileName = System.DateTime.Now.Ticks.ToString() + "." + Guid.NewGuid().ToString("N");
 
             return tempPath + "\\" + tempFileName + ".docx";
         }
@@ -259,7 +259,7 @@ namespace Merge
         public static string WriteContentToFile(string content, string fileExtension = ".json")
         {
             var tempPath = GetTempDir();
-            var tempFileName = System.DateTime.Now.Ticks.ToString();
+            var tempFileName = System.DateTime.Now.Ticks.ToString() + "." + Guid.NewGuid().ToString("N");
             var writtenHere = tempPath + "\\" + tempFileName + fileExtension;
             System.IO.File.WriteAllText(writtenHere, content);
             return writtenHere;
@@ -272,7 +272,7 @@ namespace Merge
         public static string WriteContentByteArrayToFile(byte[] content, string fileExtension = ".json")
         {
             var tempPath = GetTempDir();
-            var tempFileName = System.DateTime.Now.Ticks.ToString();
+            var tempFileName = System.DateTime.Now.Ticks.ToString() + "." + Guid.NewGuid().ToString("N");
             var writtenHere = tempPath + "\\" + tempFileName + fileExtension;
             System.IO.File.WriteAllBytes(writtenHere, content);
             return writtenHere;
@@ -311,7 +311,7 @@ namespace Merge
             Console.WriteLine(ex.Status);
             var builder = new StringBuilder();
 
-            if (ex.Response.ContentLength != 0)
+            if (ex.Response != null && ex.Response.ContentLength != 0)
             {
                 using (var stream = ex.Response.GetResponseStream())
                 using (var reader = new StreamReader(stream)) builder.Append(reader.ReadToEnd());
@@ -453,7 +453,8 @@ namespace Merge
                         var newAccessToken = GetNewAccessToken(refreshToken, clientId, clientSecret, isEnableNewMergeServiceAuthFlow, orgId);
                         if (!string.IsNullOrEmpty(newAccessToken))
                         {
-                            return GetSalesforceImageInBase64(imageUrl, newAccessToken, nameSpace, serverUrl, refreshToken, clientId, clientSecret, isEnableNewMergeServiceAuthFlow, orgId);
+                            // Tried once more without a refresh token, so a second 401 ends here.
+                            return GetSalesforceImageInBase64(imageUrl, newAccessToken, nameSpace, serverUrl, null, clientId, clientSecret, isEnableNewMergeServiceAuthFlow, orgId);
                         }
                     }
                 }
@@ -498,7 +499,14 @@ namespace Merge
                             errorMessage.UserErrorMessage = GetErrorMessageBasedOnErrorType(ErrorType.ErrorMessage_404Code, "");
                             break;
                         case 500://salesforce
-                            var webExceptionResponses = JsonConvert.DeserializeObject<List<WebExceptionResponse>>(errorMessage.ActualErrorMessage);
+                            List<WebExceptionResponse> webExceptionResponses = null;
+                            try
+                            {
+                                webExceptionResponses = JsonConvert.DeserializeObject<List<WebExceptionResponse>>(errorMessage.ActualErrorMessage);
+                            }
+                            catch (JsonException)
+                            {
+                            }
                             var webExceptionResponse = webExceptionResponses != null && webExceptionResponses.Count > 0 ? webExceptionResponses[0].Message : "";
                             var splittedActualErrorMessage = !string.IsNullOrEmpty(webExceptionResponse) ? webExceptionResponse.Split(':') : null;
 
@@ -575,7 +583,7 @@ namespace Merge
             {
                 if (ex != null)
                 {
-                    actualErrorMessage = new StreamReader(ex.Response.GetResponseStream()).ReadToEnd();
+                    using (var reader = new StreamReader(ex.Response.GetResponseStream())) actualErrorMessage = reader.ReadToEnd();
                 }
             }
             catch (Exception exp)
@@ -599,7 +607,7 @@ namespace Merge
 
             if (!ErrorMessageBasedOnCode.TryGetValue(errorType, out unFormattedMessage))
             {
-                GetErrorMessageBasedOnErrorType(ErrorType.Unknown);
+                return GetErrorMessageBasedOnErrorType(ErrorType.Unknown);
             }
 
             return string.Format(unFormattedMessage, parameters);
@@ -619,6 +627,10 @@ namespace Merge
                 if (indexOfStopAt > 0)
                 {
                     return actualString.Substring(0, indexOfStopAt);
+                }
+                if (indexOfStopAt < 0)
+                {
+                    return actualString;
                 }
             }
             return string.Empty;
