@@ -30,33 +30,33 @@ namespace Merge
                 // create new SF object.
                 // This SF object represents a top level hit of the salesforce object.
                 // It's of the form "Name": { objectDescribeResult: { recordTypeInfos, fields: [{}, ...]}}
-                DescribeObject no = new DescribeObject();
+                DescribeObject describeObject = new DescribeObject();
 
                 // initialize it's lists. Since not all will have any children or fields it's best to always 
                 // initialize them so you don't have errors later and have to do checks for null constantly
-                no.ChildRelationships = new List<ChildRelationship>();
+                describeObject.ChildRelationships = new List<ChildRelationship>();
                 // DeserializeJson never adds to this list, but keeping it non-null lets the
                 // lookups and the report use it without null checks.
-                no.SecondaryFields = new List<SecondaryField>();
+                describeObject.SecondaryFields = new List<SecondaryField>();
                 
                 // get the objectDescribeResult. This contains a single objects name, label, and childrelationships.
                 // All individual objectDescribes contains an objectDescribeResult and various fields
                 var objectDescribe = node["objectDescribeResult"];
                 
                 // get the top level name and label
-                no.Name = (string)objectDescribe["name"];
-                no.Label = (string)objectDescribe["label"];
+                describeObject.Name = (string)objectDescribe["name"];
+                describeObject.Label = (string)objectDescribe["label"];
                 
                 // get all the child relationships
                 foreach (var item in objectDescribe["childRelationships"])
                 {
                     // for now we only care about three things
-                    ChildRelationship n = new ChildRelationship();
+                    ChildRelationship childRelationship = new ChildRelationship();
                     // A missing key casts to null here rather than throwing.
-                    n.Field = (string)item["field"];
-                    n.RelationshipName = (string)item["relationshipName"];
-                    n.ChildSObject = (string)item["childSObject"];
-                    no.ChildRelationships.Add(n);
+                    childRelationship.Field = (string)item["field"];
+                    childRelationship.RelationshipName = (string)item["relationshipName"];
+                    childRelationship.ChildSObject = (string)item["childSObject"];
+                    describeObject.ChildRelationships.Add(childRelationship);
                 }
                 // get all the SF fields
                 var fields = GetFieldsFromDescribe(node);
@@ -64,12 +64,12 @@ namespace Merge
                 // for null before use.
                 if (fields.Count > 0)
                 {
-                    no.PrimaryFields = new List<SecondaryField>();
-                    no.PrimaryFields.AddRange(fields);
+                    describeObject.PrimaryFields = new List<SecondaryField>();
+                    describeObject.PrimaryFields.AddRange(fields);
                 }
                 // Objects are appended in the order of the "root" array, and duplicate names are
                 // kept.
-                this.DescribeObjects.Add(no);
+                this.DescribeObjects.Add(describeObject);
             }
 
         }
@@ -85,16 +85,16 @@ namespace Merge
             foreach (var item in salesforceObjectDescribe["fields"])
             {
                 // create an new field for the list
-                SecondaryField n = new SecondaryField();
+                SecondaryField field = new SecondaryField();
                 // get the name
                 // the name or fullFieldPath will have both the field and relationship names, so that we can 
                 // uniquely identity the field.
-                n.Name = (string)item["fullFieldPath"];
+                field.Name = (string)item["fullFieldPath"];
                 
                 // get the label. Labels may also have both the field and relationship names
-                n.Label = (string)item["fullFieldLabel"];
+                field.Label = (string)item["fullFieldLabel"];
                 // This default empty list stays in place when the describe has no referenceTo key.
-                n.ReferenceTo = new List<string>();
+                field.ReferenceTo = new List<string>();
                 // parse the details of the describe
                 foreach (var i in item["fieldDescribe"].Children())
                 {
@@ -106,39 +106,39 @@ namespace Merge
                         case "type":
                             // A type, scale, relationshipName or htmlFormatted key that is absent
                             // leaves its member null. Keys not listed here are ignored.
-                            n.Type = (string)i.First();
+                            field.Type = (string)i.First();
                             break;
                         case "scale":
                             // The scale is kept as text, so a numeric 2 in the JSON becomes "2".
-                            n.Scale = (string)i.First();
+                            field.Scale = (string)i.First();
                             break;
                         case "relationshipName":
-                            n.RelationshipName = (string)i.First();
+                            field.RelationshipName = (string)i.First();
                             break;
                         case "htmlFormatted":
-                            n.HtmlFormatted = (string)i.First();
+                            field.HtmlFormatted = (string)i.First();
                             break;
                         case "referenceTo":
-                            n.ReferenceTo = new List<string>();
+                            field.ReferenceTo = new List<string>();
                             // handle potential multiple count of referenced objects.
                             if(i.First().Count() != 0)
                             {
                                 foreach (var s in i.First())
                                 {
                                     string result = (string)s;
-                                    n.ReferenceTo.Add(result);
+                                    field.ReferenceTo.Add(result);
                                 }
                             }
                             else
                             {
                                 // An empty referenceTo array is stored as null, not as an empty
                                 // list. fieldIsChildParent treats that null as false.
-                                n.ReferenceTo = null;
+                                field.ReferenceTo = null;
                             }
                             break;
                     }
                 }
-                fieldsAllFields.Add(n);
+                fieldsAllFields.Add(field);
             }
             return fieldsAllFields;
         }
