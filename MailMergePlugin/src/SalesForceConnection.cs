@@ -149,8 +149,7 @@ namespace MailMergePlugin
                 m_sfService.Url = IsSandBox ? Settings.Default.MailMergePlugin_SalesForce_SforceService_Sandbox : Settings.Default.MailMergePlugin_SalesForce_SforceService;
                 // User name and password are stored Base64-encoded and decoded only here; the
                 // security token is appended to the password, as the login call expects.
-                LoginResult res = m_sfService.login(Merge.PendingAssigmentUtilities.DecodeFrom64(_userName), Merge.PendingAssigmentUtilities.DecodeFrom64(_password) + _token);
-                SfLoginResult = res;
+                SfLoginResult = m_sfService.login(Merge.PendingAssigmentUtilities.DecodeFrom64(_userName), Merge.PendingAssigmentUtilities.DecodeFrom64(_password) + _token);
                 string describesInJson = SalesforceRest.ReadResponse(SalesforceRest.QueryForMetadata(SfLoginResult, Settings.Default.Salesforce_Namespace));
                 if (describesInJson == null)
                 {
@@ -200,8 +199,7 @@ namespace MailMergePlugin
 
                 if (ssoLib.IsFederationServiceConfigured())
                 {
-                    LoginResult loginResult = new LoginResult();
-                    loginResult = ssoLib.TryLogin();
+                    LoginResult loginResult = ssoLib.TryLogin();
 
                     if (loginResult != null)
                     {

@@ -170,7 +170,7 @@ namespace MailMergePlugin.ToolsForm
                 // format from content; the false argument opens it hidden.
                 var documents = word.Documents;
                 // Open the temp part file as if it were a document
-                Microsoft.Office.Interop.Word._Document partDoc = (Microsoft.Office.Interop.Word._Document)documents.Open(
+                Word._Document partDoc = documents.Open(
                     tempPartFile, missingValue, missingValue, missingValue, missingValue,
                     missingValue, missingValue, missingValue, missingValue,
                     WdOpenFormat.wdOpenFormatAuto, missingValue, false, missingValue, missingValue, missingValue, missingValue);
@@ -182,10 +182,8 @@ namespace MailMergePlugin.ToolsForm
                 word.Selection.WholeStory();
                 word.Selection.Copy();
 
-                object oMissing = System.Reflection.Missing.Value;
-
                 // Close the part document
-                partDoc.Close(ref oMissing, ref oMissing, ref oMissing);
+                partDoc.Close(ref missingValue, ref missingValue, ref missingValue);
 
                 // Use the active document
                 activeDocument.Activate();

@@ -64,11 +64,9 @@ namespace MailMergePlugin.ToolsForm
         /// </summary>
         private void salesforceMergeFieldsBaseControl4_Load(object sender, EventArgs e)
         {
-            IEnumerable<SecondaryField> readonlySecondaryFields = new List<SecondaryField>();
-
             // DataSource must already hold SecondaryField items when Load fires, or the cast
             // throws.
-            readonlySecondaryFields = (IEnumerable<SecondaryField>)salesforceMergeFieldsBaseControl4.comboBox.DataSource;
+            IEnumerable<SecondaryField> readonlySecondaryFields = (IEnumerable<SecondaryField>)salesforceMergeFieldsBaseControl4.comboBox.DataSource;
 
             // remove elements that are not used
             readonlySecondaryFields = readonlySecondaryFields.Where(x => !x.Label.Contains("BEO: Document Number"));
@@ -83,9 +81,7 @@ namespace MailMergePlugin.ToolsForm
         /// </summary>
         private void salesforceMergeFieldsBaseControl3_Load(object sender, EventArgs e)
         {
-            IEnumerable<SecondaryField> readonlySecondaryFields = new List<SecondaryField>();
-
-            readonlySecondaryFields = (IEnumerable<SecondaryField>)salesforceMergeFieldsBaseControl3.comboBox.DataSource;
+            IEnumerable<SecondaryField> readonlySecondaryFields = (IEnumerable<SecondaryField>)salesforceMergeFieldsBaseControl3.comboBox.DataSource;
 
             // remove elements that are not used
             readonlySecondaryFields = readonlySecondaryFields.Where(x => !x.Label.Contains("Booking: Total Charges"));

@@ -48,8 +48,7 @@ namespace MailMergePlugin.ToolsForm {
             // mid-collection. This snapshot is what lets the new field be found afterwards.
             MailMergeField[] fieldsBefore = fields.Cast<MailMergeField>().ToArray();
 
-            if (range == null
-            )
+            if (range == null)
             {
                 range = app.Selection.Range;
             }
@@ -89,8 +88,7 @@ namespace MailMergePlugin.ToolsForm {
         /// </summary>
         private void salesforceMergeFieldsBaseControl3_Load(object sender, EventArgs e)
         {
-            IEnumerable<SecondaryField> dataSource = new List<SecondaryField>();
-            dataSource = (IEnumerable<SecondaryField>)salesforceMergeFieldsBaseControl3.comboBox.DataSource;
+            IEnumerable<SecondaryField> dataSource = (IEnumerable<SecondaryField>)salesforceMergeFieldsBaseControl3.comboBox.DataSource;
             dataSource = dataSource.Where(x=>x.Name.Contains("__Booking__r.") || x.Label.Equals("Document Number") || x.Label.Equals("BEO Event Date") || x.Name.Contains("IsRevisedLabel__c") || x.Name.Contains("LastRevisedDateLocal__c"));
             dataSource = dataSource.Where(x => !x.Label.Contains("Booking: Total Charges"));
             dataSource = dataSource.Where(x => !x.Label.Contains("Booking: Total Payments"));
@@ -102,8 +100,7 @@ namespace MailMergePlugin.ToolsForm {
 
         private void salesforceMergeFieldsBaseControl4_Load(object sender, EventArgs e)
         {
-            IEnumerable<SecondaryField> dataSource = new List<SecondaryField>();
-            dataSource = (IEnumerable<SecondaryField>)salesforceMergeFieldsBaseControl4.comboBox.DataSource;
+            IEnumerable<SecondaryField> dataSource = (IEnumerable<SecondaryField>)salesforceMergeFieldsBaseControl4.comboBox.DataSource;
             dataSource = dataSource.Where(x => !x.Label.Contains("BEO: Document Number"));
 
             this.salesforceMergeFieldsBaseControl4.comboBox.DataSource = dataSource.OrderBy(p => p.Label).ToList();
@@ -111,8 +108,7 @@ namespace MailMergePlugin.ToolsForm {
 
         private void salesforceMergeFieldsBaseControl5_Load(object sender, EventArgs e)
         {
-            IEnumerable<SecondaryField> dataSource = new List<SecondaryField>();
-            dataSource = (IEnumerable<SecondaryField>)salesforceMergeFieldsBaseControl5.comboBox.DataSource;
+            IEnumerable<SecondaryField> dataSource = (IEnumerable<SecondaryField>)salesforceMergeFieldsBaseControl5.comboBox.DataSource;
             dataSource = dataSource.Where(x => !x.Label.Contains("Actual Discounted Ext Price"));
 
             this.salesforceMergeFieldsBaseControl5.comboBox.DataSource = dataSource.OrderBy(p => p.Label).ToList();
@@ -120,8 +116,7 @@ namespace MailMergePlugin.ToolsForm {
 
         private void salesforceMergeFieldsBaseControl9_Load(object sender, EventArgs e)
         {
-            IEnumerable<SecondaryField> dataSource = new List<SecondaryField>();
-            dataSource = (IEnumerable<SecondaryField>)salesforceMergeFieldsBaseControl9.comboBox.DataSource;
+            IEnumerable<SecondaryField> dataSource = (IEnumerable<SecondaryField>)salesforceMergeFieldsBaseControl9.comboBox.DataSource;
             // When no source is bound, the list is left unchanged.
             if (dataSource != null)
             {

@@ -22,13 +22,12 @@ namespace MailMergePlugin.ToolsForm
 
         private void m_salesforceMergeFieldsBaseControlEventFields_Load(object sender, System.EventArgs e)
         {
-            IEnumerable<Merge.SecondaryField> x = new List<Merge.SecondaryField>();
             // Runs on the child's Load, so its combo box must already hold SecondaryField items; a
             // null or other source throws here.
-            x = (IEnumerable<Merge.SecondaryField>)this.m_salesforceMergeFieldsBaseControlEventFields.comboBox.DataSource;
-          var y =  x.Where(f => !f.Label.Contains("Property: Property"));
+            IEnumerable<Merge.SecondaryField> dataSource = (IEnumerable<Merge.SecondaryField>)this.m_salesforceMergeFieldsBaseControlEventFields.comboBox.DataSource;
+          var filteredDataSource =  dataSource.Where(f => !f.Label.Contains("Property: Property"));
             // Drops labels containing "Property: Property", then rebinds an alphabetical copy.
-            this.m_salesforceMergeFieldsBaseControlEventFields.comboBox.DataSource = y.OrderBy(p=>p.Label).ToList();
+            this.m_salesforceMergeFieldsBaseControlEventFields.comboBox.DataSource = filteredDataSource.OrderBy(p=>p.Label).ToList();
         }
     }
 }

@@ -225,16 +225,14 @@ namespace MailMergePlugin.ToolsForm
         public void SaveToFile(string filePath, byte[] rawZip)
         {
             
-            var bytesInStream = (long)rawZip.Length;
-            var bytes = rawZip;
+            var fileSize = rawZip.Length;
 
             // Deleting first means a failed write leaves no file at all; a missing file is not an
             // error for File.Delete.
             File.Delete(filePath);
             using (var fs = File.Create(filePath))
             {
-                // The cast to int cannot overflow because the length came from an array.
-                fs.Write(bytes, 0, (int)bytesInStream);
+                fs.Write(rawZip, 0, fileSize);
                 fs.Close(); //does dispose,. don't need to use() wrap.
             }
         }
