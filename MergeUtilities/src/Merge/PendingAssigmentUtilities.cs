@@ -9,7 +9,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
-using System.Web;
 using static MergeUtilities.Constants;
 
 namespace Merge
@@ -67,7 +66,6 @@ namespace Merge
 
                 loginReq.Method = "POST";
                 loginReq.Accept = "application/json"; // Response type
-                var encodedquery = HttpUtility.UrlEncode(query);
                 // Post the request and get a response
                 using (StreamReader stream = new StreamReader(((HttpWebResponse)loginReq.GetResponse()).GetResponseStream()))
                 {
@@ -170,7 +168,6 @@ namespace Merge
             JToken errorToken = ahwsAuthResponse["error"];
             JToken errorDescription = ahwsAuthResponse["error_description"];
             JToken accessToken = ahwsAuthResponse["access_token"];
-            JToken refreshToken = ahwsAuthResponse["refresh_token"];
             if (errorToken != null && errorToken.Type != JTokenType.Null)
             {
                 throw new RefreshTokenException(errorDescription.Value<string>());
@@ -347,7 +344,6 @@ namespace Merge
         {
             try
             {
-                var toEncodeAsBytes = new byte[data.Length];
                 var returnValue = System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(data));
                 return returnValue;
             }
