@@ -480,21 +480,21 @@ namespace Merge
                 {
                     errorMessage.ActualErrorMessage = ReadActualMessage(webEx);
 
-                    switch ((int)response.StatusCode)
+                    switch (response.StatusCode)
                     {
-                        case 400:
+                        case HttpStatusCode.BadRequest:
                             errorMessage.UserErrorMessage = GetErrorMessageBasedOnErrorType(ErrorType.ErrorMessage_400Code, "");
                             break;
-                        case 401:
+                        case HttpStatusCode.Unauthorized:
                             errorMessage.UserErrorMessage = GetErrorMessageBasedOnErrorType(ErrorType.ErrorMessage_401Code, "");
                             break;
-                        case 403:
+                        case HttpStatusCode.Forbidden:
                             errorMessage.UserErrorMessage = GetErrorMessageBasedOnErrorType(ErrorType.ErrorMessage_403Code, "");
                             break;
-                        case 404:
+                        case HttpStatusCode.NotFound:
                             errorMessage.UserErrorMessage = GetErrorMessageBasedOnErrorType(ErrorType.ErrorMessage_404Code, "");
                             break;
-                        case 500://salesforce
+                        case HttpStatusCode.InternalServerError://salesforce
                             List<WebExceptionResponse> webExceptionResponses = null;
                             try
                             {
@@ -552,10 +552,10 @@ namespace Merge
                                 errorMessage.UserErrorMessage = GetErrorMessageBasedOnErrorType(ErrorType.InternalServerErrorCommon_500Code, requiredMessage);
                             }
                             break;
-                        case 503:
+                        case HttpStatusCode.ServiceUnavailable:
                             errorMessage.UserErrorMessage = GetErrorMessageBasedOnErrorType(ErrorType.ErrorMessage_503Code, "");
                             break;
-                        case 504:
+                        case HttpStatusCode.GatewayTimeout:
                             errorMessage.UserErrorMessage = GetErrorMessageBasedOnErrorType(ErrorType.ErrorMessage_504Code, "");
                             break;
                         default:
