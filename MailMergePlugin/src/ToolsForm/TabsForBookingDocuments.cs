@@ -25,7 +25,7 @@ namespace MailMergePlugin.ToolsForm
             // Runs on the child's Load, so its combo box must already hold SecondaryField items; a
             // null or other source throws here.
             IEnumerable<Merge.SecondaryField> dataSource = (IEnumerable<Merge.SecondaryField>)this.m_salesforceMergeFieldsBaseControlEventFields.comboBox.DataSource;
-          var filteredDataSource =  dataSource.Where(f => !f.Label.Contains("Property: Property"));
+            var filteredDataSource = dataSource.Where(f => !f.Label.Contains("Property: Property"));
             // Drops labels containing "Property: Property", then rebinds an alphabetical copy.
             this.m_salesforceMergeFieldsBaseControlEventFields.comboBox.DataSource = filteredDataSource.OrderBy(p=>p.Label).ToList();
         }
